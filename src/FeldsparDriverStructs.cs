@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
@@ -20,5 +21,30 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
     {
         private double m_i;
         private double m_q;
+    }
+
+    // FIR, UserFIRSpec and FeldsparFilterSpec travel in arrays, which .NET marshals only of value
+    // types, so each is a struct that holds the pointer to its native object.
+    [StructLayout(LayoutKind.Sequential)]
+    public struct FIR
+    {
+        public IntPtr Handle;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct UserFIRSpec
+    {
+        public IntPtr Handle;
+    }
+
+    [StructLayout(LayoutKind.Sequential)]
+    public struct FeldsparFilterSpec
+    {
+        public IntPtr Handle;
+
+        public enum eModulationMode
+        {
+            MODULATION_MODE_IQ = 0
+        }
     }
 }
