@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 using Agilent.SignalSolution.Platform.Hardware.Feldspar;
 using Xunit;
 
+// The driver's error and file callbacks are global, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Feldspar.Tests
 {
     public class DriverBaseTests
