@@ -21,6 +21,16 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
     {
         private double m_i;
         private double m_q;
+
+        public IQ_Voltage_Map(double i, double q)
+        {
+            m_i = i;
+            m_q = q;
+        }
+
+        public double I => m_i;
+
+        public double Q => m_q;
     }
 
     // FIR, UserFIRSpec and FeldsparFilterSpec travel in arrays, which .NET marshals only of value
