@@ -1,6 +1,7 @@
 // Plain stand-in for FeldsparDriver.dll (see stub.h): the FIR filter object.
 #pragma once
 #include "stub.h"
+#include "firspec.h"
 
 struct FIRSpec;
 
@@ -12,7 +13,11 @@ struct FIR
     std::vector<double> re, im;
     int osr = 1, stageType = STAGE_REAL, channelOpt = 0, type = 0;
     bool isOdd = false;
-    FIRSpec* spec = nullptr;
+    FIRSpec* spec = nullptr;             // the spec it was made from or given (not owned)
+    UserFIRSpec user;                    // the user coefficients it was made from
+    int generateSlice = 0;               // FilterSliceType that generate applies
+    bool symmetryOptimized = true;       // cleared by removeSymmetryOptimization
+    std::vector<double> array;           // re, im pairs handed out by getArray
 };
 
 // A FIR from doubles as the imports pass them: re, im pairs for a complex stage, else real taps.

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Agilent.SignalSolution.Platform.Hardware.Feldspar;
+using Xunit;
+
+namespace Feldspar.Tests
+{
+    public class FirTests
+    {
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        delegate void OnError(string message);
+
+        static FIR NewFir(double[] coefficients, FilterStageType type) =>
+            new FIR { Handle = Unmanaged.FIR_new(coefficients, coefficients.Length, 1, type, ChannelOptimizeType.IN_CHANNEL, false) };
+
+        static double Item(FIR fir, int index)
+        {
+            double value = double.NaN;
+            Unmanaged.FIR_Item(fir, index, ref value);
+            return value;
+        }
+
+        [Fact]
+        public void GainConvolveAndTruncateWorkOnTheTaps()
+        {
+            FIR fir = NewFir(new[] { 1.0, 2.0, 3.0 }, FilterStageType.FilterStageType_REAL);
+            FIR pair = NewFir(new[] { 1.0, 1.0 }, FilterStageType.FilterStageType_REAL);
+            double gain = 2;
+            Unmanaged.FIR_setGain(fir, ref gain);
+            Unmanaged.FIR_convolve(fir, pair);
+            // {2, 4, 6} * {1, 1} = {2, 6, 10, 6}
+            Assert.Equal(4, Unmanaged.FIR_getNumTaps(fir));
+            Assert.Equal(new[] { 2.0, 6.0, 10.0, 6.0 }, new[] { Item(fir, 0), Item(fir, 1), Item(fir, 2), Item(fir, 3) });
+            double sum = 0, imag = 1;
+            Unmanaged.FIR_getAccumulatedResponse(fir, ref sum, ref imag);
+            Assert.Equal((24.0, 0.0), (sum, imag));
+
+            Assert.Equal(2, Unmanaged.FIR_truncate(fir, 2));
+            Assert.Equal(2, Unmanaged.FIR_getNumTaps(fir));
+            Assert.Equal(new[] { 6.0, 10.0 }, new[] { Item(fir, 0), Item(fir, 1) });
+            Unmanaged.FIR_delete(pair);
+            Unmanaged.FIR_delete(fir);
+        }
+
+        [Fact]
+        public void WindowAndSliceChangeTheStoredComplexTaps()
+        {
+            FIR fir = NewFir(new[] { 1.0, 2.0, 3.0, 4.0, 5.0, 6.0 }, FilterStageType.FilterStageType_COMPLEX);
+            Assert.Equal(3, Unmanaged.FIR_getNumTaps(fir));
+            Assert.Equal(6, Unmanaged.FIR_getNumCoefficients(fir));
+            // Hamming weights over three taps: 0.08, 1, 0.08.
+            Unmanaged.FIR_applyHammingWindow(fir);
+            var pairs = new double[6];
+            Marshal.Copy(Unmanaged.FIR_getArray(fir), pairs, 0, 6);
+            Assert.Equal(new[] { 0.08, 0.16, 3.0, 4.0, 0.40, 0.48 }, pairs, (a, b) => Math.Abs(a - b) < 1e-12);
+
+            // Q on I: each tap's Q part moves to I and Q becomes zero.
+            Unmanaged.FIR_sliceTo(fir, FilterSliceType.FilterSliceType_Q_ON_I_ONLY);
+            Marshal.Copy(Unmanaged.FIR_getArray(fir), pairs, 0, 6);
+            Assert.Equal(new[] { 0.16, 0.0, 4.0, 0.0, 0.48, 0.0 }, pairs, (a, b) => Math.Abs(a - b) < 1e-12);
+            Unmanaged.FIR_delete(fir);
+        }
+
+        [Fact]
+        public void AnItemOutOfRangeIsReportedAndGivesZero()
+        {
+            var messages = new List<string>();
+            OnError onError = messages.Add;
+            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+            FIR fir = NewFir(new[] { 1.0, 2.0, 3.0 }, FilterStageType.FilterStageType_REAL);
+            try
+            {
+                Assert.Equal(3.0, Item(fir, 2));
+                Assert.Empty(messages);
+                Assert.Equal(0.0, Item(fir, 3));
+                Assert.Equal(0.0, Item(fir, -1));
+                Assert.Equal(2, messages.Count);
+                Assert.Contains("index out of range", messages[0]);
+            }
+            finally
+            {
+                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
+                GC.KeepAlive(onError);
+                Unmanaged.FIR_delete(fir);
+            }
+        }
+    }
+}
