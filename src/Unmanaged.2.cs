@@ -606,7 +606,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 
         public static void BasebandModSpec_print(BasebandModSpec obj)
         {
-            BasebandModSpec_getNumOutputFilters(ref obj.Handle);
+            BasebandModSpec_print(ref obj.Handle);
         }
 
         /// <summary>
