@@ -2499,6 +2499,10 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 
         #region Filters\FeldsparFilter
 
+        //FeldsparFilter();
+        [DllImport(FeldsparDriverCppDLL, EntryPoint = "#488", CallingConvention = FeldsparDriverCallingConvention)]
+        public static extern IntPtr FeldsparFilter_new();
+
         //~FeldsparFilter();
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#489", CallingConvention = FeldsparDriverCallingConvention)]
         private static extern void FeldsparFilter_delete(ref IntPtr obj);
@@ -2514,7 +2518,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#491", CallingConvention = FeldsparDriverCallingConvention)]
         private static extern void FeldsparFilter_generateRandomCoeffs(
             ref IntPtr obj, 
-            out int[] coeffs,
+            [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] out int[] coeffs,
             out int numCoeffs, 
             FilterStageType filtType);
 
