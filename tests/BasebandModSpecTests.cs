@@ -8,8 +8,6 @@ namespace Feldspar.Tests
     public class BasebandModSpecTests
     {
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void OnError(IntPtr message);
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         delegate int OnOpen(IntPtr name);
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         delegate void OnWrite(int file, IntPtr text, int length);
@@ -81,27 +79,23 @@ namespace Feldspar.Tests
         [Fact]
         public void ErrorCallbackHearsOfAnIndexPastTheEnd()
         {
-            string heard = null;
-            OnError onError = message => heard = Marshal.PtrToStringAnsi(message);
             BasebandModSpec spec = NewSpec();
             try
             {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+                using var errors = new ErrorLog();
                 Unmanaged.BasebandModSpec_addSignal(spec);
                 Assert.NotEqual(IntPtr.Zero, Unmanaged.BasebandModSpec_getSignal(spec, 0));
-                Assert.Null(heard);
+                Assert.Empty(errors.Messages);
                 Assert.Equal(IntPtr.Zero, Unmanaged.BasebandModSpec_getSignal(spec, 1));
-                Assert.Contains("BasebandModSpec_getSignal", heard);
-                heard = null;
+                Assert.Contains("BasebandModSpec_getSignal", errors.Messages[^1]);
+                errors.Messages.Clear();
                 Unmanaged.BasebandModSpec_removeSignal(spec, 5);
-                Assert.NotNull(heard);
+                Assert.NotEmpty(errors.Messages);
                 Assert.Equal(1, Unmanaged.BasebandModSpec_getNumSignals(spec));
             }
             finally
             {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
                 Unmanaged.BasebandModSpec_delete(spec);
-                GC.KeepAlive(onError);
             }
         }
 

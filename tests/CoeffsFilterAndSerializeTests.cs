@@ -7,9 +7,6 @@ namespace Feldspar.Tests
 {
     public class CoeffsFilterAndSerializeTests
     {
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void OnError(string message);
-
         static FeldsparConfig NewConfig(double core, uint seed)
         {
             double chip = 2 * core, antiAlias = 0, iqDelay = 1e-9;
@@ -134,32 +131,22 @@ namespace Feldspar.Tests
             Assert.False(Unmanaged.FeldsparDeserialize_setBufferShouldBeCompletelyRead(cut));
             Unmanaged.FeldsparConfig_delete(config);
 
-            string error = null;
-            OnError onError = message => error = message;
-            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
-            try
-            {
-                var coeffsRef = new FeldsparCoeffsRef { Handle = Unmanaged.FeldsparCoeffsRef_new(new[] { 5u, 6u }, 2) };
-                Assert.Equal(0, Unmanaged.FeldsparCoeffsRef_Item(coeffsRef, 2));
-                Assert.Contains("out of range", error);
-                Unmanaged.FeldsparCoeffsRef_delete(coeffsRef);
+            using var errors = new ErrorLog();
+            var coeffsRef = new FeldsparCoeffsRef { Handle = Unmanaged.FeldsparCoeffsRef_new(new[] { 5u, 6u }, 2) };
+            Assert.Equal(0, Unmanaged.FeldsparCoeffsRef_Item(coeffsRef, 2));
+            Assert.Contains("out of range", errors.Messages[^1]);
+            Unmanaged.FeldsparCoeffsRef_delete(coeffsRef);
 
-                error = null;
-                var filter = new FeldsparFilter { Handle = Unmanaged.FeldsparFilter_new() };
-                double delay = 3.5;
-                Unmanaged.FeldsparFilter_setLastAppliedFilterDelayClks(filter, FeldsparChannelType.FELDSPAR_CHANNEL_B, ref delay);
-                Unmanaged.FeldsparFilter_getLastAppliedFilterDelayClks(filter, FeldsparChannelType.FELDSPAR_CHANNEL_COUNT, ref delay);
-                Assert.Equal(0.0, delay);
-                Assert.Contains("out of range", error);
-                Unmanaged.FeldsparFilter_getLastAppliedFilterDelayClks(filter, FeldsparChannelType.FELDSPAR_CHANNEL_B, ref delay);
-                Assert.Equal(3.5, delay);
-                Unmanaged.FeldsparFilter_delete(filter);
-            }
-            finally
-            {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
-                GC.KeepAlive(onError);
-            }
+            errors.Messages.Clear();
+            var filter = new FeldsparFilter { Handle = Unmanaged.FeldsparFilter_new() };
+            double delay = 3.5;
+            Unmanaged.FeldsparFilter_setLastAppliedFilterDelayClks(filter, FeldsparChannelType.FELDSPAR_CHANNEL_B, ref delay);
+            Unmanaged.FeldsparFilter_getLastAppliedFilterDelayClks(filter, FeldsparChannelType.FELDSPAR_CHANNEL_COUNT, ref delay);
+            Assert.Equal(0.0, delay);
+            Assert.Contains("out of range", errors.Messages[^1]);
+            Unmanaged.FeldsparFilter_getLastAppliedFilterDelayClks(filter, FeldsparChannelType.FELDSPAR_CHANNEL_B, ref delay);
+            Assert.Equal(3.5, delay);
+            Unmanaged.FeldsparFilter_delete(filter);
         }
     }
 }

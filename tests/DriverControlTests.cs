@@ -11,9 +11,6 @@ namespace Feldspar.Tests
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         delegate void HwCallback(IntPtr data);
 
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void ErrorCallback(IntPtr message);
-
         // A hardware access that logs each call: "begin", "end", or (register, value) of a write.
         // read gives back 1000 + the register, except FRI_STATUS, which gives 45 << 14 | 3.
         sealed class Chip
@@ -160,9 +157,7 @@ namespace Feldspar.Tests
         [Fact]
         public void SetupReadsDelaysBySignalAndReportsIndexesOutOfRange()
         {
-            var errors = new List<string>();
-            ErrorCallback onError = m => errors.Add(Marshal.PtrToStringAnsi(m));
-            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+            using var errors = new ErrorLog();
             var setup = new FeldsparSetup { Handle = Unmanaged.FeldsparSetup_new(HwSetupUseModel.UM_FULL) };
             try
             {
@@ -172,7 +167,7 @@ namespace Feldspar.Tests
                 Unmanaged.FeldsparSetup_setChannelInputFilterDelayTime(setup, FeldsparChannelType.FELDSPAR_CHANNEL_B, ref delay);
                 Unmanaged.FeldsparSetup_getChannelInputFilterDelayTime(setup, 0, ref value);
                 Assert.Equal(3e-6, value);
-                Assert.Empty(errors);
+                Assert.Empty(errors.Messages);
 
                 value = -1;
                 Unmanaged.FeldsparSetup_getChannelInputFilterDelayTime(setup, 2, ref value);
@@ -180,7 +175,7 @@ namespace Feldspar.Tests
                 Unmanaged.FeldsparSetup_setReg(setup, FeldsparRegisterIndex.FRI_MAX_FELDSPAR_REGS, 1u);
                 Unmanaged.FeldsparSetup_setChannelReg(setup, FeldsparChannelType.FELDSPAR_CHANNEL_A, FeldsparChannelRegister.FCR_NUM_CHANNEL_REGISTERS, 1u);
                 Unmanaged.FeldsparSetup_setPhaseAccumState(setup, FeldsparChannelType.FELDSPAR_CHANNEL_A, 2, PhaseAccumulationState.PHASE_HAS_ACCUM);
-                Assert.Equal(4, errors.Count);
+                Assert.Equal(4, errors.Messages.Count);
                 Assert.Equal(0, Marshal.ReadInt32(Unmanaged.FeldsparSetup_getFeldsparRegsRef(setup), 4 * (int)FeldsparRegisterIndex.FRI_MODEB));
 
                 // A phase reset clears what has accumulated and the reset request, not the active offset.
@@ -191,9 +186,7 @@ namespace Feldspar.Tests
             }
             finally
             {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
                 Unmanaged.FeldsparSetup_delete(setup);
-                GC.KeepAlive(onError);
             }
         }
     }

@@ -8,9 +8,6 @@ namespace Feldspar.Tests
     public class FilterSpecAndStageTests
     {
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void OnError([MarshalAs(UnmanagedType.LPStr)] string message);
-
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         delegate void OnWrite(int file, IntPtr text, int length);
 
         static FIR NewFir(params double[] taps) =>
@@ -99,33 +96,23 @@ namespace Feldspar.Tests
         [Fact]
         public void StageReportsSlicesOutOfRangeConvolvesAndCopiesItsRefs()
         {
-            string error = null;
-            OnError onError = message => error = message;
-            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+            using var errors = new ErrorLog();
             FIR fir = NewFir(1, 1), expectedFir = NewFir(1, 0, -1);
             var stage = new FilterStage { Handle = Unmanaged.FilterStage_new1(fir, FilterSliceType.FilterSliceType_WHOLE) };
             var expected = new FilterStage { Handle = Unmanaged.FilterStage_new1(expectedFir, FilterSliceType.FilterSliceType_WHOLE) };
-            try
-            {
-                Assert.Equal(IntPtr.Zero, Unmanaged.FilterStage_getFir1(stage, FilterStage.FilterSliceIndexType.FILTER_SLICE_2));
-                Assert.Contains("out of range", error);
+            Assert.Equal(IntPtr.Zero, Unmanaged.FilterStage_getFir1(stage, FilterStage.FilterSliceIndexType.FILTER_SLICE_2));
+            Assert.Contains("out of range", errors.Messages[^1]);
 
-                Unmanaged.FilterStage_convertRefsToCopies(stage);
-                var other = new[] { new FirPointerArray { FIRs = new[] { NewFir(1, -1), default, default, default } } };
-                Unmanaged.FilterStage_convolve(stage, ref other, 1, FilterStageType.FilterStageType_REAL);
-                Unmanaged.FIR_delete(other[0].FIRs[0]);
-                Assert.True(Unmanaged.FilterStage_Equal(stage, expected));
+            Unmanaged.FilterStage_convertRefsToCopies(stage);
+            var other = new[] { new FirPointerArray { FIRs = new[] { NewFir(1, -1), default, default, default } } };
+            Unmanaged.FilterStage_convolve(stage, ref other, 1, FilterStageType.FilterStageType_REAL);
+            Unmanaged.FIR_delete(other[0].FIRs[0]);
+            Assert.True(Unmanaged.FilterStage_Equal(stage, expected));
 
-                // The copy was convolved; the FIR the stage referred to keeps its taps.
-                var original = new FilterStage { Handle = Unmanaged.FilterStage_new1(fir, FilterSliceType.FilterSliceType_WHOLE) };
-                Assert.True(Unmanaged.FilterStage_NotEqual(original, expected));
-                Unmanaged.FilterStage_delete(original);
-            }
-            finally
-            {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
-                GC.KeepAlive(onError);
-            }
+            // The copy was convolved; the FIR the stage referred to keeps its taps.
+            var original = new FilterStage { Handle = Unmanaged.FilterStage_new1(fir, FilterSliceType.FilterSliceType_WHOLE) };
+            Assert.True(Unmanaged.FilterStage_NotEqual(original, expected));
+            Unmanaged.FilterStage_delete(original);
             Unmanaged.FilterStage_delete(stage);
             Unmanaged.FilterStage_delete(expected);
             Unmanaged.FIR_delete(fir);

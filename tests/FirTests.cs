@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using Agilent.SignalSolution.Platform.Hardware.Feldspar;
 using Xunit;
@@ -8,9 +7,6 @@ namespace Feldspar.Tests
 {
     public class FirTests
     {
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void OnError(string message);
-
         static FIR NewFir(double[] coefficients, FilterStageType type) =>
             new FIR { Handle = Unmanaged.FIR_new(coefficients, coefficients.Length, 1, type, ChannelOptimizeType.IN_CHANNEL, false) };
 
@@ -65,23 +61,19 @@ namespace Feldspar.Tests
         [Fact]
         public void AnItemOutOfRangeIsReportedAndGivesZero()
         {
-            var messages = new List<string>();
-            OnError onError = messages.Add;
-            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+            using var errors = new ErrorLog();
             FIR fir = NewFir(new[] { 1.0, 2.0, 3.0 }, FilterStageType.FilterStageType_REAL);
             try
             {
                 Assert.Equal(3.0, Item(fir, 2));
-                Assert.Empty(messages);
+                Assert.Empty(errors.Messages);
                 Assert.Equal(0.0, Item(fir, 3));
                 Assert.Equal(0.0, Item(fir, -1));
-                Assert.Equal(2, messages.Count);
-                Assert.Contains("index out of range", messages[0]);
+                Assert.Equal(2, errors.Messages.Count);
+                Assert.Contains("index out of range", errors.Messages[0]);
             }
             finally
             {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
-                GC.KeepAlive(onError);
                 Unmanaged.FIR_delete(fir);
             }
         }

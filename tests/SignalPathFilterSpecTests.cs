@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using Agilent.SignalSolution.Platform.Hardware.Feldspar;
 using Xunit;
 
@@ -8,9 +6,6 @@ namespace Feldspar.Tests
 {
     public class SignalPathFilterSpecTests
     {
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void OnError(string message);
-
         const FeldsparChannelType A = FeldsparChannelType.FELDSPAR_CHANNEL_A, B = FeldsparChannelType.FELDSPAR_CHANNEL_B;
 
         static FeldsparFilterSpec NewSpec(double iqTimeDelay)
@@ -60,9 +55,7 @@ namespace Feldspar.Tests
         [Fact]
         public void AChannelOutOfRangeIsReportedAndGivesZeroOrNull()
         {
-            var messages = new List<string>();
-            OnError onError = messages.Add;
-            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+            using var errors = new ErrorLog();
             FeldsparFilterSpec a = NewSpec(0);
             var specs = new FeldsparFilterSpecs { Handle = Unmanaged.FeldsparFilterSpecs_new(new[] { a }, 1) };
             try
@@ -70,13 +63,11 @@ namespace Feldspar.Tests
                 Assert.Equal(1.0, Unmanaged.FeldsparFilterSpecs_getOverrangeScaleMagnitude(specs, A));
                 Assert.Equal(0.0, Unmanaged.FeldsparFilterSpecs_getOverrangeScaleMagnitude(specs, B));
                 Assert.Equal(IntPtr.Zero, Unmanaged.FeldsparFilterSpecs_getFirSpecForChannel(specs, FeldsparChannelType.FELDSPAR_CHANNEL_COUNT));
-                Assert.Equal(2, messages.Count);
-                Assert.Contains("index out of range", messages[0]);
+                Assert.Equal(2, errors.Messages.Count);
+                Assert.Contains("index out of range", errors.Messages[0]);
             }
             finally
             {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
-                GC.KeepAlive(onError);
                 Unmanaged.FeldsparFilterSpecs_delete(specs);
                 Unmanaged.FeldsparFilterSpec_delete(a);
             }

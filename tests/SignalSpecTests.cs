@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using Agilent.SignalSolution.Platform.Hardware.Feldspar;
 using Xunit;
 
@@ -7,9 +6,6 @@ namespace Feldspar.Tests
 {
     public class SignalSpecTests
     {
-        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-        delegate void OnError(string message);
-
         static void SetInput(SignalSpec spec, double rate, int modulation, int[] filters, BurstSpec burst, double offset, bool isIF)
         {
             double iqScaling = 0.5, rms = 0.25;
@@ -79,26 +75,22 @@ namespace Feldspar.Tests
         [Fact]
         public void FilterIndexOutOfRangeIsReportedAndGivesZero()
         {
-            string reported = null;
-            OnError onError = message => reported = message;
-            Unmanaged.FeldsparDriverErrorSystem_setOnError(Marshal.GetFunctionPointerForDelegate(onError));
+            using var errors = new ErrorLog();
             var spec = new SignalSpec { Handle = Unmanaged.SignalSpec_new() };
             try
             {
                 Unmanaged.SignalSpec_setNumOutputFilters(spec, 2, new[] { 5, 6 });
                 Assert.Equal(6, Unmanaged.SignalSpec_getOutputFilterIndex(spec, 1));
-                Assert.Null(reported);
+                Assert.Empty(errors.Messages);
                 Assert.Equal(0, Unmanaged.SignalSpec_getOutputFilterIndex(spec, 2));
-                Assert.Contains("index out of range", reported);
-                reported = null;
+                Assert.Contains("index out of range", errors.Messages[^1]);
+                errors.Messages.Clear();
                 Assert.Equal(0, Unmanaged.SignalSpec_getInputFilterIndex(spec, 0));
-                Assert.Contains("index out of range", reported);
+                Assert.Contains("index out of range", errors.Messages[^1]);
             }
             finally
             {
-                Unmanaged.FeldsparDriverErrorSystem_setOnError(IntPtr.Zero);
                 Unmanaged.SignalSpec_delete(spec);
-                GC.KeepAlive(onError);
             }
         }
     }
