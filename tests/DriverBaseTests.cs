@@ -38,7 +38,8 @@ namespace Feldspar.Tests
             IntPtr[] pointers = new IntPtr[8];
             for (int i = 0; i < 8; i++)
             {
-                callbacks[i] = _ => { };
+                int slot = i;
+                callbacks[i] = _ => GC.KeepAlive(slot);
                 pointers[i] = Marshal.GetFunctionPointerForDelegate(callbacks[i]);
             }
             var hw = new FeldsparDriverHwAccess
