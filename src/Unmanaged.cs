@@ -1708,7 +1708,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 	    
         //static double getMaxUserFskDev(char *mod_filename);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#347", CallingConvention = FeldsparDriverCallingConvention)]
-        public static extern void Modulation_getMaxUserFskDev(char mod_filename, ref double returnValue);
+        public static extern void Modulation_getMaxUserFskDev(string mod_filename, ref double returnValue);
         
         //static int MAX_NUM_FSK_DEV();
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#348", CallingConvention = FeldsparDriverCallingConvention)]

@@ -84,6 +84,18 @@ namespace Feldspar.Tests
             Unmanaged.Modulation_getPhasePerSymbol(fsk, 12e3f, out float[] phases, out int numPhases);
             Assert.Equal(new[] { -90f, -30f, 30f, 90f }, phases);
             Assert.True(Unmanaged.Modulation_NotEqual(qam, fsk));
+
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "1200 -4500.5\n300\n");
+            Unmanaged.Modulation_getMaxUserFskDev(file, ref value);
+            Assert.Equal(4500.5, value);
+            using (var errors = new ErrorLog())
+            {
+                Unmanaged.Modulation_getMaxUserFskDev(file + ".missing", ref value);
+                Assert.Equal(0, value);
+                Assert.Single(errors.Messages);
+            }
+            System.IO.File.Delete(file);
             Unmanaged.Modulation_delete(qam);
             Unmanaged.Modulation_delete(fsk);
         }

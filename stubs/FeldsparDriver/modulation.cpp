@@ -3,6 +3,7 @@
 #include "modulation.h"
 #include <algorithm>
 #include <cmath>
+#include <fstream>
 #include <numeric>
 
 enum Kind { NONE, PSK, FSK, GRID, ASK, USER };
@@ -224,6 +225,12 @@ EXPORT(344, void, Modulation_getMaxDeviation, (Modulation** obj, double* returnV
     for (double d : (*obj)->deviations) *returnValue = std::max(*returnValue, std::fabs(d));
 }
 
-// The import passes one byte, not a file name, so there is no file to read: the stand-in gives
-// that byte's value back as the deviation.
-EXPORT(347, void, Modulation_getMaxUserFskDev, (char mod_filename, double* returnValue)) { *returnValue = (unsigned char)mod_filename; }
+// The file holds a user FSK's deviations in Hz, separated by white space; the largest magnitude,
+// or 0 with an error when the file can't be opened.
+EXPORT(347, void, Modulation_getMaxUserFskDev, (const char* mod_filename, double* returnValue))
+{
+    *returnValue = 0;
+    std::ifstream file(mod_filename);
+    if (!file) return reportError((std::string("Modulation_getMaxUserFskDev: can't open ") + mod_filename).c_str());
+    for (double d; file >> d;) *returnValue = std::max(*returnValue, std::fabs(d));
+}
