@@ -58,6 +58,29 @@ namespace Feldspar.Tests
             Unmanaged.FIR_delete(fir);
         }
 
+        // Osr 4 and 17 symbols would give 69 taps; hardMaxTaps 66 keeps 66, the centre at tap 33.
+        [Fact]
+        public void GenerateShapesTheTapsByTheFilterTypeWithinTheTapCap()
+        {
+            double alpha = 0.5, delay = 0, centreDelay = 0;
+            var gen = new FIRGenSpec { Handle = Unmanaged.FIRGenSpec_new1(4, 17, 66, 17, 66, ref delay, false, false, ref centreDelay) };
+            double[] Generate(PmodFilter type)
+            {
+                var spec = new FIRSpec { Handle = Unmanaged.FIRSpec_new1(type, ref alpha, ChannelOptimizeType.IN_CHANNEL) };
+                var fir = new FIR { Handle = Unmanaged.FIR_new1(spec) };
+                Unmanaged.FIR_generate(fir, gen, false);
+                Assert.Equal(66, Unmanaged.FIR_getNumTaps(fir));
+                double[] taps = { Item(fir, 33), Item(fir, 34), Item(fir, 37) };
+                Unmanaged.FIR_delete(fir);
+                Unmanaged.FIRSpec_delete(spec);
+                return taps;
+            }
+            // Root raised cosine, alpha 0.5, at 0, 1/4 and 1 symbol; a rectangle is 1 within half a symbol.
+            Assert.Equal(new[] { 1, 0.857363, -0.093350 }, Generate(PmodFilter.FILTER_ROOT_NYQUIST), (a, b) => Math.Abs(a - b) < 1e-6);
+            Assert.Equal(new[] { 1.0, 1.0, 0.0 }, Generate(PmodFilter.FILTER_RECTANGLE));
+            Unmanaged.FIRGenSpec_delete(gen);
+        }
+
         [Fact]
         public void AnItemOutOfRangeIsReportedAndGivesZero()
         {

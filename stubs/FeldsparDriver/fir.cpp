@@ -6,7 +6,7 @@
 
 typedef std::complex<double> cplx;
 enum { FILTER_NONE = 0, FILTER_IMPULSE = 1, FILTER_ROOT_NYQUIST = 2, FILTER_NYQUIST = 3, FILTER_GAUSSIAN = 4,
-       FILTER_USER = 9, FILTER_RECTANGLE = 11, FILTER_UN34_GSM_GAUSSIAN = 16 };
+       FILTER_USER = 9, FILTER_WCDMA = 10, FILTER_RECTANGLE = 11, FILTER_UN34_GSM_GAUSSIAN = 16 };
 enum { FILTERFACTOR_ALPHA = 0, FILTERFACTOR_BBT = 1, FILTERFACTOR_NONE = 3 };
 enum { FILTERWINDOW_HAMMING = 1, FILTERWINDOW_HANN = 2, FILTERWINDOW_KAISER = 3 };
 enum { SLICE_I_ONLY = 1, SLICE_Q_ONLY, SLICE_NEG_Q_ONLY, SLICE_Q_ON_I_ONLY, SLICE_I_ON_Q_ONLY };
@@ -128,15 +128,34 @@ EXPORT(235, void, FIR_sliceTo, (FIR** obj, int sliceType))
     }
 }
 
+// The tap x symbols from the centre, scaled so that the centre tap is 1: a root raised cosine for
+// root Nyquist (the factor as alpha) and WCDMA (alpha 0.22), a Gaussian with the factor as BT,
+// ones over one symbol for a rectangle; the other types get a raised cosine with the factor as alpha.
+static double shape(int type, double factor, double x)
+{
+    if (type == FILTER_ROOT_NYQUIST || type == FILTER_WCDMA)
+    {
+        double a = type == FILTER_WCDMA ? 0.22 : factor, peak = 1 - a + 4 * a / M_PI, d = 1 - 16 * a * a * x * x;
+        if (x == 0) return 1;
+        if (std::fabs(d) < 1e-12)
+            return a / std::sqrt(2.0) * ((1 + 2 / M_PI) * std::sin(M_PI / (4 * a)) + (1 - 2 / M_PI) * std::cos(M_PI / (4 * a))) / peak;
+        return (std::sin(M_PI * x * (1 - a)) + 4 * a * x * std::cos(M_PI * x * (1 + a))) / (M_PI * x * d) / peak;
+    }
+    if (type == FILTER_GAUSSIAN || type == FILTER_UN34_GSM_GAUSSIAN) return std::exp(-2 * M_PI * M_PI * factor * factor * x * x / std::log(2.0));
+    if (type == FILTER_RECTANGLE) return x >= -0.5 && x < 0.5 ? 1 : 0;
+    double d = 1 - 4 * factor * factor * x * x, sinc = x == 0 ? 1 : std::sin(M_PI * x) / (M_PI * x);
+    return std::fabs(d) < 1e-12 ? M_PI / 4 * sinc : sinc * std::cos(M_PI * factor * x) / d;
+}
+
 // Stand-in design: a user filter's taps (the spec's, else its own) resampled to the generation
-// osr; an impulse for none and impulse; else a raised cosine with the spec's factor as alpha,
-// maxSymbolsToGen symbols long, moved by delaySymbols.
+// osr; an impulse for none and impulse; else the type's shape, maxSymbolsToGen symbols long but
+// no more than hardMaxTaps taps, moved by delaySymbols.
 EXPORT(182, void, FIR_generate, (FIR** obj, FIRGenSpec** gen_spec, bool clearUserFirSpecAfterGen))
 {
     FIR* f = *obj;
     FIRGenSpec* g = *gen_spec;
     int osr = FIR_calculateOsrForGeneration(obj, gen_spec);
-    double alpha = f->spec ? f->spec->factor : 0.0;
+    double factor = f->spec ? f->spec->factor : 0.0;
     std::vector<cplx> t;
     if (f->type == FILTER_USER)
     {
@@ -149,13 +168,8 @@ EXPORT(182, void, FIR_generate, (FIR** obj, FIRGenSpec** gen_spec, bool clearUse
     else if (f->type == FILTER_NONE || f->type == FILTER_IMPULSE) t.push_back(1.0);
     else
     {
-        int n = std::min(g->maxSymbolsToGen, g->hardMaxSymbols) * osr + 1;
-        for (int i = 0; i < n; i++)
-        {
-            double x = (double)(i - n / 2) / osr - g->delaySymbols, d = 1 - 4 * alpha * alpha * x * x;
-            double sinc = x == 0 ? 1 : std::sin(M_PI * x) / (M_PI * x);
-            t.push_back(std::fabs(d) < 1e-12 ? M_PI / 4 * sinc : sinc * std::cos(M_PI * alpha * x) / d);
-        }
+        int n = std::min(std::min(g->maxSymbolsToGen, g->hardMaxSymbols) * osr + 1, g->hardMaxTaps);
+        for (int i = 0; i < n; i++) t.push_back(shape(f->type, factor, (double)(i - n / 2) / osr - g->delaySymbols));
     }
     f->osr = osr;
     setTaps(f, t);
