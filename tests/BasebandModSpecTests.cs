@@ -31,6 +31,9 @@ namespace Feldspar.Tests
             Assert.Equal(0, Unmanaged.BasebandModSpec_addOutputFilter1(spec, PmodFilter.FILTER_NYQUIST, ref alpha, ChannelOptimizeType.IN_CHANNEL));
             Assert.Equal(2, Unmanaged.BasebandModSpec_getNumInputFilters(spec));
             Assert.Equal(1, Unmanaged.BasebandModSpec_getNumOutputFilters(spec));
+            var made = new UserFIRSpec { Handle = Unmanaged.UserFIRSpec_new1(new[] { 0.25, 0.5, 0.25 }, 3, 1, FilterStageType.FilterStageType_REAL, false) };
+            Assert.True(Unmanaged.UserFIRSpec_Equal(new UserFIRSpec { Handle = Unmanaged.BasebandModSpec_getInputFilter(spec, 1) }, made));
+            Unmanaged.UserFIRSpec_delete(made);
 
             Assert.Equal(0, Unmanaged.BasebandModSpec_addSignal(spec));
             Assert.Equal(1, Unmanaged.BasebandModSpec_addSignal(spec));

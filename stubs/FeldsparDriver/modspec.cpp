@@ -204,11 +204,17 @@ EXPORT(104, void*, BasebandModSpec_getSignal_const, (BasebandModSpec** obj, int 
 EXPORT(105, int, BasebandModSpec_getNumSignals, (BasebandModSpec** obj)) { return (int)(*obj)->signals.size(); }
 EXPORT(106, void*, BasebandModSpec_getModulation, (BasebandModSpec** obj, int i)) { return at((*obj)->modulations, i, "BasebandModSpec_getModulation"); }
 EXPORT(107, void*, BasebandModSpec_getModulation_const, (BasebandModSpec** obj, int i)) { return at((*obj)->modulations, i, "BasebandModSpec_getModulation_const"); }
-EXPORT(108, void*, BasebandModSpec_getInputFilter, (BasebandModSpec** obj, int i)) { return at((*obj)->inputFilters, i, "BasebandModSpec_getInputFilter"); }
-EXPORT(109, void*, BasebandModSpec_getInputFilter_const, (BasebandModSpec** obj, int i)) { return at((*obj)->inputFilters, i, "BasebandModSpec_getInputFilter_const"); }
+// The UserFIRSpec that stored filter i holds.
+static UserFIRSpec* userSpec(std::vector<FIRSpec>& v, int i, const char* what)
+{
+    FIRSpec* s = at(v, i, what);
+    return s ? &s->user : nullptr;
+}
+EXPORT(108, void*, BasebandModSpec_getInputFilter, (BasebandModSpec** obj, int i)) { return userSpec((*obj)->inputFilters, i, "BasebandModSpec_getInputFilter"); }
+EXPORT(109, void*, BasebandModSpec_getInputFilter_const, (BasebandModSpec** obj, int i)) { return userSpec((*obj)->inputFilters, i, "BasebandModSpec_getInputFilter_const"); }
 EXPORT(110, int, BasebandModSpec_getNumInputFilters, (BasebandModSpec** obj)) { return (int)(*obj)->inputFilters.size(); }
-EXPORT(111, void*, BasebandModSpec_getOutputFilter, (BasebandModSpec** obj, int i)) { return at((*obj)->outputFilters, i, "BasebandModSpec_getOutputFilter"); }
-EXPORT(112, void*, BasebandModSpec_getOutputFilter_const, (BasebandModSpec** obj, int i)) { return at((*obj)->outputFilters, i, "BasebandModSpec_getOutputFilter_const"); }
+EXPORT(111, void*, BasebandModSpec_getOutputFilter, (BasebandModSpec** obj, int i)) { return userSpec((*obj)->outputFilters, i, "BasebandModSpec_getOutputFilter"); }
+EXPORT(112, void*, BasebandModSpec_getOutputFilter_const, (BasebandModSpec** obj, int i)) { return userSpec((*obj)->outputFilters, i, "BasebandModSpec_getOutputFilter_const"); }
 EXPORT(113, int, BasebandModSpec_getNumOutputFilters, (BasebandModSpec** obj)) { return (int)(*obj)->outputFilters.size(); }
 
 EXPORT(114, void, BasebandModSpec_print, (BasebandModSpec** obj))
