@@ -141,6 +141,7 @@ namespace Feldspar.Tests
             Unmanaged.FeldsparSetup_setChannelReg(setup, FeldsparChannelType.FELDSPAR_CHANNEL_B, FeldsparChannelRegister.FCR_MF1, 0x1234u);
             Unmanaged.FeldsparSetup_setChannelMFCRegs(setup, FeldsparChannelType.FELDSPAR_CHANNEL_A, FeldsparChannelRegister.FCR_MT, 7u, 8u, 9u);
             Unmanaged.FeldsparSetup_setReg(setup, FeldsparRegisterIndex.FRI_CLOCK, 42u);
+            Unmanaged.FeldsparSetup_setBurstGateProfile(setup, FeldsparChannelType.FELDSPAR_CHANNEL_B, new[] { 5, 6 }, 2);
 
             IntPtr regs = Unmanaged.FeldsparSetup_getFeldsparRegsRef(setup);
             Assert.Equal(0x1234, Marshal.ReadInt32(regs, 4 * (int)FeldsparRegisterIndex.FRI_MF1B));
@@ -148,7 +149,8 @@ namespace Feldspar.Tests
 
             Assert.True(Unmanaged.FeldsparSetup_apply(setup, chip.Hw));
             Assert.Equal(new object[] { "begin", (FeldsparRegisterIndex.FRI_MTA, 7u), (FeldsparRegisterIndex.FRI_FTA, 8u), (FeldsparRegisterIndex.FRI_CTA, 9u),
-                (FeldsparRegisterIndex.FRI_MF1B, 0x1234u), (FeldsparRegisterIndex.FRI_CLOCK, 42u), "end" }, chip.Log);
+                (FeldsparRegisterIndex.FRI_MF1B, 0x1234u), (FeldsparRegisterIndex.FRI_CLOCK, 42u),
+                (FeldsparRegisterIndex.FRI_GATEB, 5u), (FeldsparRegisterIndex.FRI_GATEB, 6u), "end" }, chip.Log);
             Unmanaged.FeldsparSetup_delete(setup);
             Unmanaged.FeldsparDriverHwAccess_delete(chip.Hw);
             GC.KeepAlive(chip);

@@ -28,6 +28,8 @@ bool applySetup(const FeldsparSetup* s, FeldsparDriverHwAccess* hw, bool outputF
     std::vector<std::pair<uint32_t, uint32_t>> writes;
     for (int r = 0; r < FRI_MAX_FELDSPAR_REGS && !outputFilterOnly; r++)
         if (s->staged[r]) writes.push_back({ r, s->regs[r] });
+    for (int ch = 0; ch < FELDSPAR_CHANNEL_COUNT && !outputFilterOnly; ch++)
+        for (int w : s->burstGate[ch]) writes.push_back({ FRI_GATEA + ch, (uint32_t)w });
     if (s->inputCoeffs && !outputFilterOnly)
         for (uint32_t c : s->inputCoeffs->coeffs) writes.push_back({ FRI_FILT1, c });
     if (s->outputCoeffs)

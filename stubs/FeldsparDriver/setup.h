@@ -9,7 +9,7 @@ struct FeldsparFilter;
 // The values of the C# enums FeldsparRegisterIndex, FeldsparChannelRegister, FeldsparChannelType.
 enum
 {
-    FRI_FILT1 = 2, FRI_FILT2 = 3, FRI_MODEA = 7, FRI_MODEB = 30, FRI_SEED = 60, FRI_MARK0 = 61,
+    FRI_GATEA = 0, FRI_FILT1 = 2, FRI_FILT2 = 3, FRI_MODEA = 7, FRI_MODEB = 30, FRI_SEED = 60, FRI_MARK0 = 61,
     FRI_MARK1 = 62, FRI_TRIG = 63, FRI_DEFAULTS = 66, FRI_CONFIG = 70, FRI_STATUS = 71,
     FRI_MAX_FELDSPAR_REGS = 76,
     FCR_MODE = 0, FCR_PN = 9, FCR_DT = 14, FCR_NUM_CHANNEL_REGISTERS = 23,
@@ -56,6 +56,7 @@ void stageReg(FeldsparSetup* s, int reg, uint32_t value);
 void stageChannelReg(FeldsparSetup* s, int channel, int reg, uint32_t value);
 // Calls begin, then write once per {register, value} in order, then end.
 void hwWriteAll(FeldsparDriverHwAccess* hw, const std::vector<std::pair<uint32_t, uint32_t>>& writes);
-// Sends the staged registers and the input and output coefficients, or only the output
-// coefficients, through hw; coefficients go one write each to FRI_FILT1 (input) and FRI_FILT2 (output).
+// Sends the staged registers, each channel's burst gate profile and the input and output
+// coefficients, or only the output coefficients, through hw; profile words go one write each to
+// FRI_GATEA + channel, coefficients to FRI_FILT1 (input) and FRI_FILT2 (output).
 bool applySetup(const FeldsparSetup* s, FeldsparDriverHwAccess* hw, bool outputFilterOnly);
