@@ -12,7 +12,7 @@ struct FeldsparConfig
     bool useAutoAntiAlias, alwaysUseDefaultOutputFilter;
     int userClockOutputDacBits;
     bool randomRoundingOn, filtersPseudoRandom;
-    int filtersPseudoRandomType;
+    int filtersPseudoRandomType = STAGE_COMPLEX;
     uint32_t noiseSeed;
     int noiseCrestFactor, outputBits, physicalDacBits;
     double iqDelayCal;
