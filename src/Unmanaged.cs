@@ -2778,18 +2778,22 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 
         //bool FeldsparConfig::Serialize(FeldsparSerialize& objSerialize);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#560", CallingConvention = FeldsparDriverCallingConvention)]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern Boolean FeldsparConfig_Serialize( ref IntPtr objConfig, ref IntPtr objSerialize );
 
         //bool FeldsparConfig::Deserialize(FeldsparDeserialize& objDeserialize);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#561", CallingConvention = FeldsparDriverCallingConvention)]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern Boolean FeldsparConfig_Deserialize( ref IntPtr objConfig, ref IntPtr objDeserialize );
 
         //bool FeldsparSetup::Serialize(FeldsparSerialize& objSerialize);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#562", CallingConvention = FeldsparDriverCallingConvention)]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern Boolean FeldsparSetup_Serialize( ref IntPtr objConfig, ref IntPtr objSerialize );
 
         //bool FeldsparSetup::Deserialize(FeldsparDeserialize& objDeserialize);
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#563", CallingConvention = FeldsparDriverCallingConvention)]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern Boolean FeldsparSetup_Deserialize( ref IntPtr objConfig, ref IntPtr objDeserialize );
         #endregion
 
@@ -2816,6 +2820,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 
         //bool FeldsparSerialize::GetOk( )
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#574", CallingConvention = FeldsparDriverCallingConvention)]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern bool FeldsparSerialize_GetOk( ref IntPtr obj );
         
         #endregion FeldsparSerialize
@@ -2832,6 +2837,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 
         //bool FeldsparDeserialize::setBufferShouldBeCompletelyRead( )
         [DllImport( FeldsparDriverCppDLL, EntryPoint = "#576", CallingConvention = FeldsparDriverCallingConvention )]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern bool FeldsparDeserialize_setBufferShouldBeCompletelyRead( ref IntPtr obj );
 
         /*
@@ -2839,6 +2845,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         bool FeldsparConfig::CompleteDeserialization(FeldsparDriver &driver);
          */
         [DllImport( FeldsparDriverCppDLL, EntryPoint = "#577", CallingConvention = FeldsparDriverCallingConvention )]
+        [return: MarshalAs(UnmanagedType.I1)]
         private static extern bool FeldsparDriver_CompleteDeserialization( ref IntPtr driver, ref IntPtr obj );
 
         #endregion FeldsparDeserialize

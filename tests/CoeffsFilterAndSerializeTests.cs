@@ -84,6 +84,12 @@ namespace Feldspar.Tests
             Assert.True(Unmanaged.FeldsparConfig_Deserialize(restored, deserialize));
             Assert.True(Unmanaged.FeldsparSetup_Deserialize(restoredSetup, deserialize));
             Assert.True(Unmanaged.FeldsparDeserialize_setBufferShouldBeCompletelyRead(deserialize));
+            // Reading the config alone leaves the setup's bytes unread.
+            var configOnly = new FeldsparDeserialize { Handle = Unmanaged.FeldsparDeserialize_New(bytes, bytes.Length) };
+            FeldsparConfig another = NewConfig(100e6, 1u);
+            Assert.True(Unmanaged.FeldsparConfig_Deserialize(another, configOnly));
+            Assert.False(Unmanaged.FeldsparDeserialize_setBufferShouldBeCompletelyRead(configOnly));
+            Unmanaged.FeldsparConfig_delete(another);
 
             double value = 0, re = 0, im = 0;
             Unmanaged.FeldsparConfig_getFeldsparCoreClockRate(restored, ref value);

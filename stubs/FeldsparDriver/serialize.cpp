@@ -84,25 +84,25 @@ struct Reader
     }
 };
 
-EXPORT(560, int, FeldsparConfig_Serialize, (FeldsparConfig** objConfig, FeldsparSerialize** objSerialize))
+EXPORT(560, bool, FeldsparConfig_Serialize, (FeldsparConfig** objConfig, FeldsparSerialize** objSerialize))
 {
     Writer w{ *objSerialize };
     fields(w, **objConfig);
     return (*objSerialize)->ok;
 }
-EXPORT(561, int, FeldsparConfig_Deserialize, (FeldsparConfig** objConfig, FeldsparDeserialize** objDeserialize))
+EXPORT(561, bool, FeldsparConfig_Deserialize, (FeldsparConfig** objConfig, FeldsparDeserialize** objDeserialize))
 {
     Reader r{ *objDeserialize };
     fields(r, **objConfig);
     return (*objDeserialize)->ok;
 }
-EXPORT(562, int, FeldsparSetup_Serialize, (FeldsparSetup** objConfig, FeldsparSerialize** objSerialize))
+EXPORT(562, bool, FeldsparSetup_Serialize, (FeldsparSetup** objConfig, FeldsparSerialize** objSerialize))
 {
     Writer w{ *objSerialize };
     fields(w, **objConfig);
     return (*objSerialize)->ok;
 }
-EXPORT(563, int, FeldsparSetup_Deserialize, (FeldsparSetup** objConfig, FeldsparDeserialize** objDeserialize))
+EXPORT(563, bool, FeldsparSetup_Deserialize, (FeldsparSetup** objConfig, FeldsparDeserialize** objDeserialize))
 {
     Reader r{ *objDeserialize };
     fields(r, **objConfig);
@@ -123,24 +123,24 @@ EXPORT(572, void*, FeldsparSerialize_GetBuffer, (FeldsparSerialize** obj))
     return (*obj)->bytes.empty() ? &none : (*obj)->bytes.data();
 }
 EXPORT(573, int, FeldsparSerialize_GetBufferLen, (FeldsparSerialize** obj)) { return (int)(*obj)->bytes.size(); }
-EXPORT(574, int, FeldsparSerialize_GetOk, (FeldsparSerialize** obj)) { return (*obj)->ok; }
+EXPORT(574, bool, FeldsparSerialize_GetOk, (FeldsparSerialize** obj)) { return (*obj)->ok; }
 
 EXPORT(575, void*, FeldsparDeserialize_New1, (const unsigned char* buffer, int bufferLen))
 {
     return new FeldsparDeserialize{ std::vector<unsigned char>(buffer, buffer + std::max(bufferLen, 0)) };
 }
 // True when the buffer has been read to its end and no read ran past it.
-EXPORT(576, int, FeldsparDeserialize_setBufferShouldBeCompletelyRead, (FeldsparDeserialize** obj))
+EXPORT(576, bool, FeldsparDeserialize_setBufferShouldBeCompletelyRead, (FeldsparDeserialize** obj))
 {
     return (*obj)->ok && (*obj)->pos == (*obj)->bytes.size();
 }
 
 // Completes a restored setup with what it takes from the driver: its configuration's core clock
 // rate and channel A multiplier placement.
-EXPORT(577, int, FeldsparDriver_CompleteDeserialization, (FeldsparDriver** driver, FeldsparSetup** obj))
+EXPORT(577, bool, FeldsparDriver_CompleteDeserialization, (FeldsparDriver** driver, FeldsparSetup** obj))
 {
     FeldsparConfig* c = (*driver)->config;
     (*obj)->coreClockRate = c->coreClockRate;
     (*obj)->channelAMultiplierIsBeforeFeldspar = c->channelAMultiplierIsBeforeFeldspar;
-    return 1;
+    return true;
 }
