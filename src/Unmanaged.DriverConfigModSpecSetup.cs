@@ -535,9 +535,9 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// Removing a signal may move the position of later signals, so indices kept from earlier
         /// addSignal calls should be re-read through getNumSignals and getSignal.
         /// </summary>
-        public static void BasebandModSpec_removeSignal(BasebandModSpec obj, int signa)
+        public static void BasebandModSpec_removeSignal(BasebandModSpec obj, int signal)
         {
-            BasebandModSpec_removeSignal(ref obj.Handle, signa);
+            BasebandModSpec_removeSignal(ref obj.Handle, signal);
         }
 
         /// <summary>
@@ -848,21 +848,21 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         }
 
         /// <summary>
-        /// Writes everything staged in this setup to the hardware through hwAcces. The bool result
+        /// Writes everything staged in this setup to the hardware through hwAccess. The bool result
         /// reports whether the write succeeded.
         /// </summary>
-        public static bool FeldsparSetup_apply(FeldsparSetup obj, FeldsparDriverHwAccess hwAcces)
+        public static bool FeldsparSetup_apply(FeldsparSetup obj, FeldsparDriverHwAccess hwAccess)
         {
-            return FeldsparSetup_apply(ref obj.Handle, ref hwAcces.Handle);
+            return FeldsparSetup_apply(ref obj.Handle, ref hwAccess.Handle);
         }
 
         /// <summary>
         /// Writes only the output-filter part of the setup, to pair with
         /// FeldsparDriver_calculateOutputFilter.
         /// </summary>
-        public static bool FeldsparSetup_applyOutputFilter(FeldsparSetup obj, FeldsparDriverHwAccess hwAcces)
+        public static bool FeldsparSetup_applyOutputFilter(FeldsparSetup obj, FeldsparDriverHwAccess hwAccess)
         {
-            return FeldsparSetup_applyOutputFilter(ref obj.Handle, ref hwAcces.Handle);
+            return FeldsparSetup_applyOutputFilter(ref obj.Handle, ref hwAccess.Handle);
         }
     }
 }

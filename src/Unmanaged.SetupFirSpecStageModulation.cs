@@ -26,13 +26,9 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
             FeldsparSetup_getAppliedOverrangeScaling(ref obj.Handle, ref scaling);
         }
 
-        /// <summary>
-        /// The parameter is named returnValue, but this is the setter. The value is read from the
-        /// ref argument.
-        /// </summary>
-        public static void FeldsparSetup_setUnscaledOutputRms(FeldsparSetup obj, ref double returnValue)
+        public static void FeldsparSetup_setUnscaledOutputRms(FeldsparSetup obj, ref double rms)
         {
-            FeldsparSetup_setUnscaledOutputRms(ref obj.Handle, ref returnValue);
+            FeldsparSetup_setUnscaledOutputRms(ref obj.Handle, ref rms);
         }
 
         public static void FeldsparSetup_getUnscaledOutputRms(FeldsparSetup obj, ref double returnValue)
@@ -478,9 +474,9 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// <summary>
         /// This takes no FIR instance, only the filter type and a user spec.
         /// </summary>
-        public static int FIR_getMinNumSymbols(PmodFilter firType, UserFIRSpec userfi)
+        public static int FIR_getMinNumSymbols(PmodFilter firType, UserFIRSpec userFirSpec)
         {
-            return FIR_getMinNumSymbols(firType, ref userfi.Handle);
+            return FIR_getMinNumSymbols(firType, ref userFirSpec.Handle);
         }
 
         public static void FIR_getOccupiedBandwidth(FIRSpec firSpec, ref double returnValue)

@@ -588,9 +588,9 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 			SignalSpec_getPhaseNoiseFrequencyOffset(ref obj.Handle, ref returnValue);
 		}
 		
-		public static void SignalSpec_setAppliedOverrangeScaling(SignalSpec obj, [MarshalAs(UnmanagedType.Struct)] ref double returnValue)
+		public static void SignalSpec_setAppliedOverrangeScaling(SignalSpec obj, [MarshalAs(UnmanagedType.Struct)] ref double scaling)
 		{
-			SignalSpec_setAppliedOverrangeScaling(ref obj.Handle, ref returnValue);
+			SignalSpec_setAppliedOverrangeScaling(ref obj.Handle, ref scaling);
 		}
 		
 		public static void SignalSpec_getAppliedOverrangeScaling(SignalSpec obj, [MarshalAs(UnmanagedType.Struct)] ref double returnValue)

@@ -816,7 +816,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
 
 	    //double getUnscaledOutputRms()const;
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#161", CallingConvention = FeldsparDriverCallingConvention)]
-        private static extern void FeldsparSetup_setUnscaledOutputRms(ref IntPtr obj, ref double returnValue);
+        private static extern void FeldsparSetup_setUnscaledOutputRms(ref IntPtr obj, ref double rms);
         /// <summary>
         /// The value comes back through the ref double slot rather than as a return value, like the
         /// other double getters here. The caller must supply a writable variable, whose initial
@@ -2353,7 +2353,7 @@ namespace Agilent.SignalSolution.Platform.Hardware.Feldspar
         /// The value is read from the ref slot and passed to the native setter.
         /// </summary>
         [DllImport(FeldsparDriverCppDLL, EntryPoint = "#459", CallingConvention = FeldsparDriverCallingConvention)]
-        private static extern void SignalSpec_setAppliedOverrangeScaling(ref IntPtr obj, ref double returnValue);
+        private static extern void SignalSpec_setAppliedOverrangeScaling(ref IntPtr obj, ref double scaling);
         /// <summary>
         /// Getter writes into returnValue.
         /// </summary>

@@ -154,7 +154,7 @@ EXPORT(158, bool, FeldsparSetup_applyOutputFilter, (FeldsparSetup** obj, Feldspa
 EXPORT(159, void, FeldsparSetup_setAppliedOverrangeScaling, (FeldsparSetup** obj, double* scaling)) { (*obj)->appliedOverrangeScaling = *scaling; }
 EXPORT(160, void, FeldsparSetup_getAppliedOverrangeScaling, (FeldsparSetup** obj, double* scaling)) { *scaling = (*obj)->appliedOverrangeScaling; }
 // A setter despite its parameter's name (see the C# import): it stores the value given.
-EXPORT(161, void, FeldsparSetup_setUnscaledOutputRms, (FeldsparSetup** obj, double* returnValue)) { (*obj)->unscaledOutputRms = *returnValue; }
+EXPORT(161, void, FeldsparSetup_setUnscaledOutputRms, (FeldsparSetup** obj, double* rms)) { (*obj)->unscaledOutputRms = *rms; }
 EXPORT(162, void, FeldsparSetup_getUnscaledOutputRms, (FeldsparSetup** obj, double* returnValue)) { *returnValue = (*obj)->unscaledOutputRms; }
 EXPORT(163, void, FeldsparSetup_setWfmSampleRate, (FeldsparSetup** obj, int channel, double* rate)) { put((*obj)->wfmSampleRate, channel, *rate, "FeldsparSetup channel"); }
 EXPORT(164, void, FeldsparSetup_getWfmSampleRate, (FeldsparSetup** obj, int channel, double* returnValue)) { get((*obj)->wfmSampleRate, channel, returnValue, "FeldsparSetup channel"); }

@@ -229,7 +229,7 @@ EXPORT(455, void, SignalSpec_setNoiseOverrangeScaling, (SignalSpec** obj, double
 EXPORT(456, void, SignalSpec_setSignalRms, (SignalSpec** obj, double* signalRmsVolts)) { (*obj)->signalRms = *signalRmsVolts; }
 EXPORT(457, void, SignalSpec_getSignalRms, (SignalSpec** obj, double* returnValue)) { *returnValue = (*obj)->signalRms; }
 EXPORT(458, void, SignalSpec_getPhaseNoiseFrequencyOffset, (SignalSpec** obj, double* returnValue)) { *returnValue = phaseNoiseMid(*obj); }
-EXPORT(459, void, SignalSpec_setAppliedOverrangeScaling, (SignalSpec** obj, double* returnValue)) { (*obj)->appliedOverrangeScaling = *returnValue; }
+EXPORT(459, void, SignalSpec_setAppliedOverrangeScaling, (SignalSpec** obj, double* scaling)) { (*obj)->appliedOverrangeScaling = *scaling; }
 EXPORT(460, void, SignalSpec_getAppliedOverrangeScaling, (SignalSpec** obj, double* returnValue)) { *returnValue = (*obj)->appliedOverrangeScaling; }
 EXPORT(461, void, SignalSpec_setInputFilterOverrangeScaling, (SignalSpec** obj, double* mag, double* phase)) { (*obj)->inputFilterOverrangeMag = *mag; (*obj)->inputFilterOverrangePhase = *phase; }
 EXPORT(462, void, SignalSpec_getInputFilterOverrangeScaling, (SignalSpec** obj, double* mag, double* phase)) { *mag = (*obj)->inputFilterOverrangeMag; *phase = (*obj)->inputFilterOverrangePhase; }
